@@ -26,7 +26,7 @@ namespace setup
         /// </summary>
         public void InitializeTestRegistry()
         {
-            TestItems.Add(new HttpPort());
+            TestItems.Add(new Tests.HttpPort());
             TestItems.Add(new MinDisk());
             TestItems.Add(new MinMemory());
             TestItems.Add(new Architecture());

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Configuration;
-using OBREFENUtils;
 using System.Globalization;
 using System.IO;
 using System.Xml;
@@ -39,7 +37,7 @@ namespace setup
         {
             // INSTALLDIR is stored before the base class navigates, so the next page reads the
             // current text.
-            Configuration.Configuration.InstallerConfiguration.Set("INSTALLDIR", InstallationDirectory.Text);
+            Configuration.InstallerConfiguration.Set("INSTALLDIR", InstallationDirectory.Text);
             base.NextButton_event(sender, e);
         }
 
@@ -64,19 +62,19 @@ namespace setup
                 // clear the diskspace list
                 DiskFreeList.Items.Clear();
                 
-                this.Text = Configuration.Configuration.InstallerConfiguration.Get("PRODUCT_TITLE");
+                this.Text = Configuration.InstallerConfiguration.Get("PRODUCT_TITLE");
 
                 this.NextButton.Select();
                 
                 // Setting Text raises TextChanged, which writes the same value back to INSTALLDIR.
-                InstallationDirectory.Text = Configuration.Configuration.InstallerConfiguration.Get("INSTALLDIR");
+                InstallationDirectory.Text = Configuration.InstallerConfiguration.Get("INSTALLDIR");
 
-                AssignValuesToControls(Configuration.Configuration.getLangageRootNode(Configuration.Configuration.defaultLanguage));
+                AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
 
-                XmlNodeList screens = Configuration.Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
+                XmlNodeList screens = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
                 // The neighbouring screens are found relative to the "PreInstallCheck" node in the
                 // first SCREEN element.
-                String nodename = Configuration.Configuration.getNextSiblingNodeOnName(screens[0].ChildNodes, "PreInstallCheck");
+                String nodename = Configuration.getNextSiblingNodeOnName(screens[0].ChildNodes, "PreInstallCheck");
                 Form nextform = DialogRegistry.getNextDialog(nodename);
                 // A button is disabled when the registry returns no dialog for the neighbouring
                 // node. Nothing here enables it again.
@@ -85,7 +83,7 @@ namespace setup
                     NextButton.Enabled = false;
                 }
                 nodename =
-                    Configuration.Configuration.getPreviousSiblingNodeOnName(screens[0].ChildNodes, "PreInstallCheck");
+                    Configuration.getPreviousSiblingNodeOnName(screens[0].ChildNodes, "PreInstallCheck");
                 nextform = DialogRegistry.getNextDialog(nodename);
                 if (nextform == null)
                 {
@@ -115,41 +113,41 @@ namespace setup
             try
             {
                 // assign buttons
-                XmlNode txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "NextButton");
+                XmlNode txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "NextButton");
                 // If an entry is missing or has no "value" attribute, the dereference throws
                 // NullReferenceException. The catch below logs it and exits the application.
                 NextButton.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "CancelBtn");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "CancelBtn");
                 CancelBtn.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "PreviousButton");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "PreviousButton");
                 PreviousButton.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "BrowseButton");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "BrowseButton");
                 BrowseButton.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramDirLabel");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramDirLabel");
                 ProgramDirLabel.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                if (!Configuration.Configuration.UpgradeMode())
+                if (!Configuration.UpgradeMode())
                 {
-                    txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramInstallDirDescription");
+                    txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramInstallDirDescription");
                     ProgramInstallDirDescription.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                    txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramDirGroupBox");
+                    txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramDirGroupBox");
                     ProgramDirGroupBox.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                    txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramInstallDirDetails");
+                    txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramInstallDirDetails");
                     ProgramInstallDirDetails.Text = txtctrl.Attributes.GetNamedItem("value").Value;
                 }
                 else
                 {
-                    txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "UpgradeBrief");
+                    txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "UpgradeBrief");
                     ProgramInstallDirDescription.Text = txtctrl.Attributes.GetNamedItem("value").Value;
-                    txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramDirGroupBox");
+                    txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "ProgramDirGroupBox");
                     ProgramDirGroupBox.Text = txtctrl.Attributes.GetNamedItem("value").Value;
-                    txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "UpgradeExplanation");
+                    txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "UpgradeExplanation");
                     ProgramInstallDirDetails.Text = txtctrl.Attributes.GetNamedItem("value").Value;
 
                     // During an upgrade the folder cannot be edited or browsed, so INSTALLDIR
@@ -159,16 +157,16 @@ namespace setup
                 }
                 
                 // add listbox and associated controls
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "FreeSpaceDriveLetter");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "FreeSpaceDriveLetter");
                 string driveSizeHeader = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "FreeSpaceAvailableSpace");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "FreeSpaceAvailableSpace");
                 string driveSizeDescription = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "VolumeTypeHeader");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "VolumeTypeHeader");
                 string driveTypeHeader = txtctrl.Attributes.GetNamedItem("value").Value;
 
-                txtctrl = Configuration.Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "TotalSpaceAvailableSpace");
+                txtctrl = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "TotalSpaceAvailableSpace");
                 string driveTotalSpaceHeader = txtctrl.Attributes.GetNamedItem("value").Value;
 
                 // set column names
@@ -226,7 +224,7 @@ namespace setup
             }
             catch (NullReferenceException exception)
             {
-                Configuration.Configuration.Log.write(exception.Message);
+                Configuration.Log.write(exception.Message);
 
                 System.Windows.Forms.MessageBox.Show("Failed to get control text" + exception.StackTrace);
                 Application.Exit();
@@ -284,7 +282,7 @@ namespace setup
         /// </summary>
         private void InstallationDirectory_TextChanged(object sender, EventArgs e)
         {
-            Configuration.Configuration.InstallerConfiguration.Set("INSTALLDIR", InstallationDirectory.Text);
+            Configuration.InstallerConfiguration.Set("INSTALLDIR", InstallationDirectory.Text);
         }
 
         private void ProgramPath_FormClosing(object sender, FormClosingEventArgs e)
