@@ -47,7 +47,8 @@ namespace setup
             setup.UninstallPreviousVersions.UnInstallCDPAgent2XDrivers un = new setup.UninstallPreviousVersions.UnInstallCDPAgent2XDrivers();
             setup.UninstallPreviousVersions.UnInstallVersion2x unV2 = new setup.UninstallPreviousVersions.UnInstallVersion2x();            
 
-            // The driver's first check passes when either class key still lists upper filters.
+            // The driver's first check passes when either class key still lists the driver among
+            // its upper filters.
             if (un.doesUpperFiler533Exist() || un.doesUpperFiler71AExist())
             {
                 updateGridValue("PASSED", 0, 1);

@@ -47,8 +47,8 @@ namespace setup.UninstallPreviousVersions
         public bool doesUpperFiler71AExist()
         {
             string[] upperFilter = UnInstallUtil.getMultiLineRegistryValueForSubKey(UnInstallUtil.RegistryClass.LocalMachine, DRIVER_UPPER_FILTER_71A, DRIVER_UPPER_SUBKEY);
-            // Any non-empty UpperFilters value counts, whatever names it lists.
-            if (upperFilter.Length != 0)
+            // Only this driver's own name counts; other filters (volsnap) are listed there too.
+            if (Array.Exists(upperFilter, isDriverName))
             {
                 return true;
             }
@@ -58,21 +58,41 @@ namespace setup.UninstallPreviousVersions
         public bool doesUpperFiler533Exist()
         {
             string[] upperFilter = UnInstallUtil.getMultiLineRegistryValueForSubKey(UnInstallUtil.RegistryClass.LocalMachine, DRIVER_UPPER_FILTER_533, DRIVER_UPPER_SUBKEY);
-            if (upperFilter.Length != 0)
+            if (Array.Exists(upperFilter, isDriverName))
             {
                 return true;
             }
             return false;
         }
 
+        private bool isDriverName(string filterName)
+        {
+            return filterName.Equals(DRIVER_NAME, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Writes back the class key's UpperFilters without this driver's name; the value itself
+        /// is deleted only when no other name is left.
+        /// </summary>
+        private bool removeUpperFilter(string classKey)
+        {
+            string[] upperFilter = UnInstallUtil.getMultiLineRegistryValueForSubKey(UnInstallUtil.RegistryClass.LocalMachine, classKey, DRIVER_UPPER_SUBKEY);
+            string[] remaining = Array.FindAll(upperFilter, name => !isDriverName(name));
+            if (remaining.Length == 0)
+            {
+                return UnInstallUtil.deleteRegistryValueOfSubKey(UnInstallUtil.RegistryClass.LocalMachine, classKey, DRIVER_UPPER_SUBKEY);
+            }
+            return UnInstallUtil.setMultiLineRegistryValueForSubKey(UnInstallUtil.RegistryClass.LocalMachine, classKey, DRIVER_UPPER_SUBKEY, remaining);
+        }
+
         protected  bool removeUpperFilers()
         {
             bool returnValue = true;
-            // Deletes the whole UpperFilters value, not only this driver's entry. Both keys are
-            // tried even when the first one fails.
+            // Takes only this driver's entry out of UpperFilters. Both keys are tried even when
+            // the first one fails.
             if (doesUpperFiler71AExist())
             {
-                if (!UnInstallUtil.deleteRegistryValueOfSubKey(UnInstallUtil.RegistryClass.LocalMachine, DRIVER_UPPER_FILTER_71A, DRIVER_UPPER_SUBKEY))
+                if (!removeUpperFilter(DRIVER_UPPER_FILTER_71A))
                 {
                     MessageBox.Show("Upper filter{71A} could not be removed", "Error");
                     returnValue = false;
@@ -81,7 +101,7 @@ namespace setup.UninstallPreviousVersions
             }
             if (doesUpperFiler533Exist())
             {
-                if (!UnInstallUtil.deleteRegistryValueOfSubKey(UnInstallUtil.RegistryClass.LocalMachine, DRIVER_UPPER_FILTER_533, DRIVER_UPPER_SUBKEY))
+                if (!removeUpperFilter(DRIVER_UPPER_FILTER_533))
                 {
                     MessageBox.Show("Upper filter{533} could not be removed", "Error");
                     returnValue = false;
