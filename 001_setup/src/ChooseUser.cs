@@ -197,6 +197,7 @@ namespace setup
 
         private void UserAccountRadio_CheckedChanged(object sender, EventArgs e)
         {
+            BrowseButton.Enabled = true;
             userEditBox.Enabled = true;
             PasswordEdit.Enabled = true;
             // Next stays disabled until both a user name and a password are entered.
@@ -208,8 +209,7 @@ namespace setup
 
         private void LocalSystemAccountRadio_CheckedChanged(object sender, EventArgs e)
         {
-            // BrowseButton is disabled here but never re-enabled when the user account option is
-            // chosen.
+            // The user account option enables them again.
             BrowseButton.Enabled = false;
             PasswordEdit.Enabled = false;
             userEditBox.Enabled = false;

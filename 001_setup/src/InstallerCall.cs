@@ -85,9 +85,9 @@ namespace setup {
 
 
                 Configuration.Log.write("Executing: " + installer + " " + arguments);
-                // The process is started only when LAUNCH_INSTALLER is anything other than "yes".
+                // The process is started only when LAUNCH_INSTALLER is "yes".
                 // The call waits for it to exit, and its exit code is logged, not checked.
-                if (Configuration.InstallerConfiguration.Get("LAUNCH_INSTALLER") != "yes") {
+                if (Configuration.InstallerConfiguration.Get("LAUNCH_INSTALLER") == "yes") {
                     Process process = Process.Start(installer, arguments);
                     process.WaitForExit();
                     Configuration.Log.write("Exit code: " + process.ExitCode);              

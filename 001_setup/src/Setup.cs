@@ -309,7 +309,8 @@ namespace setup
 				else
 				{
 					bool parsed;
-					PreTest.isCritical = bool.TryParse(critical, out parsed);
+					bool.TryParse(critical, out parsed);
+					PreTest.isCritical = parsed;
 				}
 					
 			}

@@ -112,7 +112,8 @@ namespace setup
 		/// <summary>
 		/// Matches the selected text against each element's "name" attribute. Load filled the list
 		/// from the first attribute, so the two agree only when "name" comes first. With duplicate
-		/// names, the last match applied wins.
+		/// names, the last match applied wins. The chosen language becomes the default that every
+		/// later page and the pre-install checks read.
 		/// </summary>
 		private void LanguageConfig_SelectionChangeCommitted(object sender, EventArgs e)
 		{
@@ -123,6 +124,7 @@ namespace setup
 								
 				if(d.InnerText == (string)this.LanguageConfig.SelectedItem)
 				{
+					Configuration.defaultLanguage = d.InnerText;
 					AssignValuesToControls(LanguageList[i]);
 				}
 			}
