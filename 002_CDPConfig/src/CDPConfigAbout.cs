@@ -18,7 +18,7 @@ namespace CDPConfig
             InitializeComponent();
             this.Text = Configure.getLabelFromKey("About_TITLE");
             About_Product_LABEL.Text = Configure.getLabelFromKey("About_Product_LABEL");
-            About_Version_LABEL.Text = Configure.getLabelFromKey("About_Version_LABEL") + " " + Application.ProductVersion;
+            About_Version_LABEL.Text = Configure.getLabelFromKey("About_Version_LABEL") + " " + GetType().Assembly.GetName().Version.ToString(2);
             About_Close_BUTTON.Text = Configure.getLabelFromKey("About_Close_BUTTON");
         }
 
