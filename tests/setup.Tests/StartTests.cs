@@ -44,8 +44,8 @@ namespace SetupTests
         }
 
         /// <summary>
-        /// The shipped conf files: every check is registered and has its texts, and Next walks
-        /// the pages in order, each one registered.
+        /// The shipped conf files: every check is registered and has its texts, each listed check
+        /// has its help page beside setup, and Next walks the pages in order, each one registered.
         /// </summary>
         [Fact]
         public void ShippedConfigurationWalksEveryPage()
@@ -62,6 +62,11 @@ namespace SetupTests
                 Assert.NotEmpty(check.DisplayName);
                 Assert.NotNull(check.passMessage);
                 Assert.NotNull(check.failMessage);
+                if (check.Show)
+                {
+                    Assert.NotNull(check.errorHtmlPage);
+                    Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, check.errorHtmlPage)), check.TestName);
+                }
             }
 
             DialogRegistry.Init();
