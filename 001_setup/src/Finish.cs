@@ -56,9 +56,8 @@ namespace setup {
         }
 
         /// <summary>
-        /// Navigation state is worked out from the SCREEN list, looking for the neighbours of the
-        /// "License" entry rather than "Finish". The Next button is disabled when no dialog follows
-        /// that entry.
+        /// Navigation state is worked out from the neighbours of the "Finish" entry in the SCREEN
+        /// list. The Next button is disabled when no dialog follows that entry.
         /// </summary>
         private void Finish_Load(object sender, EventArgs e) {
             try {
@@ -66,12 +65,12 @@ namespace setup {
                 this.AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList groups = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
-                string nextScreenName = Configuration.getNextSiblingNodeOnName(groups[0].ChildNodes, "License");
+                string nextScreenName = Configuration.getNextSiblingNodeOnName(groups[0].ChildNodes, "Finish");
                 Form nextDialog = DialogRegistry.getNextDialog(nextScreenName);
                 if (nextDialog == null) {
                     this.NextButton.Enabled = false;
                 }
-                nextScreenName = Configuration.getPreviousSiblingNodeOnName(groups[0].ChildNodes, "License");
+                nextScreenName = Configuration.getPreviousSiblingNodeOnName(groups[0].ChildNodes, "Finish");
                 nextDialog = DialogRegistry.getNextDialog(nextScreenName);
                 if (nextDialog == null) {
                     this.PreviousButton.Enabled = false;

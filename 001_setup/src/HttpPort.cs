@@ -47,14 +47,14 @@ namespace setup {
                 this.AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList groups = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
-                // Navigation is worked out from the neighbours of the "PreInstallCheck" entry in
-                // the first SCREEN element, not from this page's own name.
-                string nextScreenName = Configuration.getNextSiblingNodeOnName(groups[0].ChildNodes, "PreInstallCheck");
+                // Navigation is worked out from the neighbours of this page's own "HttpPort" entry
+                // in the first SCREEN element.
+                string nextScreenName = Configuration.getNextSiblingNodeOnName(groups[0].ChildNodes, "HttpPort");
                 Form nextDialog = DialogRegistry.getNextDialog(nextScreenName);
                 if (nextDialog == null) {
                     this.NextButton.Enabled = false;
                 }
-                nextScreenName = Configuration.getPreviousSiblingNodeOnName(groups[0].ChildNodes, "PreInstallCheck");
+                nextScreenName = Configuration.getPreviousSiblingNodeOnName(groups[0].ChildNodes, "HttpPort");
                 nextDialog = DialogRegistry.getNextDialog(nextScreenName);
                 if (nextDialog == null) {
                     this.PreviousButton.Enabled = false;

@@ -26,6 +26,11 @@ namespace setup
         /// that NextButton_Click can route to a failure screen.
         /// </summary>
         private bool isPreviousVersionInstalled;
+        /// <summary>
+        /// Set by Load when the screen list registers no dialog after, or before, this one; a run
+        /// of the tests then leaves that button disabled.
+        /// </summary>
+        private bool noNextDialog, noPreviousDialog;
 
         public PreInstallCheck()
         {
@@ -82,9 +87,11 @@ namespace setup
                 
                 this.Cursor = Cursors.Default;
             }
+            // Rebuilt once more so the last test's result is shown and counted.
+            ShowTestStatus();
             // Next is enabled when nothing critical failed or when a previous version was
-            // detected. NextButton_Click then decides where it leads.
-            if (enableNextButton || isPreviousVersionInstalled)
+            // detected, and a dialog follows. NextButton_Click then decides where it leads.
+            if ((enableNextButton || isPreviousVersionInstalled) && !noNextDialog)
             {
                 NextButton.Enabled = true;
             }
@@ -93,7 +100,7 @@ namespace setup
                 NextButton.Enabled = false;
             }
             ReExecTests.Enabled = true;
-            PreviousButton.Enabled = true;
+            PreviousButton.Enabled = !noPreviousDialog;
             CancelBtn.Enabled = true;
 
         }
@@ -326,12 +333,14 @@ namespace setup
                 if (Handler == null)
                 {
                     NextButton.Enabled = false;
+                    noNextDialog = true;
                 }
                 target = Configuration.getPreviousSiblingNodeOnName(arr[0].ChildNodes, "PreInstallCheck");
                 Handler = DialogRegistry.getNextDialog(target);
                 if (Handler == null)
                 {
                     PreviousButton.Enabled = false;
+                    noPreviousDialog = true;
                 }
                 InitializeTestReport();
                 ShowTestStatus();

@@ -72,9 +72,9 @@ namespace setup
                 AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList screens = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
-                // The neighbouring screens are found relative to the "PreInstallCheck" node in the
+                // The neighbouring screens are found relative to the "ProgramPath" node in the
                 // first SCREEN element.
-                String nodename = Configuration.getNextSiblingNodeOnName(screens[0].ChildNodes, "PreInstallCheck");
+                String nodename = Configuration.getNextSiblingNodeOnName(screens[0].ChildNodes, "ProgramPath");
                 Form nextform = DialogRegistry.getNextDialog(nodename);
                 // A button is disabled when the registry returns no dialog for the neighbouring
                 // node. Nothing here enables it again.
@@ -83,7 +83,7 @@ namespace setup
                     NextButton.Enabled = false;
                 }
                 nodename =
-                    Configuration.getPreviousSiblingNodeOnName(screens[0].ChildNodes, "PreInstallCheck");
+                    Configuration.getPreviousSiblingNodeOnName(screens[0].ChildNodes, "ProgramPath");
                 nextform = DialogRegistry.getNextDialog(nodename);
                 if (nextform == null)
                 {

@@ -119,15 +119,13 @@ namespace setup
                 AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList n = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
-                // Neighbours are looked up under the "PreInstallCheck" screen entry, not
-                // "ServerUserName", so the button states follow that screen's next and previous
-                // attributes.
-                string next_ident = Configuration.getNextSiblingNodeOnName(n[0].ChildNodes, "PreInstallCheck");
+                // Neighbours are looked up under this page's own "ServerUserName" screen entry.
+                string next_ident = Configuration.getNextSiblingNodeOnName(n[0].ChildNodes, "ServerUserName");
                 Form f = DialogRegistry.getNextDialog(next_ident);
                 // A name with no registered dialog disables the button; if the screen entry is
                 // missing, the helper returns null and getNextDialog throws.
                 if(f==null){ NextButton.Enabled = false; }
-                next_ident = Configuration.getPreviousSiblingNodeOnName(n[0].ChildNodes, "PreInstallCheck");
+                next_ident = Configuration.getPreviousSiblingNodeOnName(n[0].ChildNodes, "ServerUserName");
                 f = DialogRegistry.getNextDialog(next_ident);
                 if(f==null){ PreviousButton.Enabled = false; }
             }

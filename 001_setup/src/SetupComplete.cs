@@ -52,12 +52,12 @@ namespace setup
             // unchanged.
             AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
             XmlNodeList n = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
-            // Neighbours are read from the "License" screen entry, so Finish and Previous are
-            // enabled according to that entry's attributes.
+            // Finish ends setup rather than opening a next screen, and this page's own entry has
+            // none, so Finish follows the "License" entry; Previous follows this page's own entry.
             string next_ident = Configuration.getNextSiblingNodeOnName(n[0].ChildNodes, "License");
             Form f = DialogRegistry.getNextDialog(next_ident);
             if (f == null) { FinishButton.Enabled = false; }
-            next_ident = Configuration.getPreviousSiblingNodeOnName(n[0].ChildNodes, "License");
+            next_ident = Configuration.getPreviousSiblingNodeOnName(n[0].ChildNodes, "SetupComplete");
             f = DialogRegistry.getNextDialog(next_ident);
             if (f == null) { PreviousButton.Enabled = false; }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using setup;
 using Xunit;
@@ -69,6 +70,48 @@ namespace SetupTests
             env.LoadChecks(diskCheck.Replace("'true'", "'False'") + diskCheck.Replace("'true'", "'True'"));
             Assert.False(((PreTestData)Configuration.PreTests.PreTestData[0]).isCritical);
             Assert.True(((PreTestData)Configuration.PreTests.PreTestData[1]).isCritical);
+        }
+
+        [Fact]
+        public void PagesEnableTheirButtonsFromTheirOwnScreenEntry()
+        {
+            env.LoadShipped(xml => xml
+                .Replace("name=\"ServerUserName\" previous=\"HttpPort\" next=\"Finish\"", "name=\"ServerUserName\" previous=\"\" next=\"\"")
+                .Replace("name=\"Finish\" previous=\"ServerUserName\" next=\"SetupComplete\"", "name=\"Finish\" previous=\"\" next=\"\""));
+            DialogRegistry.Init();
+            foreach (Form page in new Form[] { DialogRegistry.serverusername, DialogRegistry.finish })
+            {
+                SetupEnvironment.Call(page, page.Name + "_Load", page, EventArgs.Empty);
+                Assert.False(SetupEnvironment.Field<Button>(page, "NextButton").Enabled, page.Name);
+                Assert.False(SetupEnvironment.Field<Button>(page, "PreviousButton").Enabled, page.Name);
+            }
+        }
+
+        [Fact]
+        public void TheChecksPageShowsAndCountsTheLastCheck()
+        {
+            env.LoadShipped(xml => Regex.Replace(xml, "<PRETEST>.*?(<test name=\"MIN_DISK\"[^>]*>).*?</PRETEST>",
+                "<PRETEST>$1</PRETEST>", RegexOptions.Singleline));
+            Configuration.InstallerConfiguration.Set("INSTALLDIR", env.Dir);
+            DialogRegistry.Init();
+            PreInstallCheck page = DialogRegistry.preinstall;
+            SetupEnvironment.Call(page, "PreInstallCheck_Load", page, EventArgs.Empty);
+            SetupEnvironment.Call(page, "ReExecTests_Click", page, EventArgs.Empty);
+
+            Assert.Equal("Passed", SetupEnvironment.Field<ListView>(page, "TestGrid").Items[0].SubItems[1].Text);
+            Assert.True(SetupEnvironment.Field<Button>(page, "NextButton").Enabled);
+        }
+
+        [Fact]
+        public void ClosingAPageAndAnsweringNoKeepsItOpen()
+        {
+            env.LoadShipped(xml => xml);
+            using (License page = new License())
+            {
+                FormClosingEventArgs close = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Assert.Equal(1, MessageBoxes.Answer(DialogResult.No, () => page.FormClosingEvent_event(page, close)));
+                Assert.True(close.Cancel);
+            }
         }
     }
 }

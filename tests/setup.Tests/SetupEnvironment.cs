@@ -62,6 +62,18 @@ namespace SetupTests
             Setup.LoadInstallData();
         }
 
+        /// <summary>
+        /// Loads the shipped conf files, setup.xml as the given edit leaves it, with the licence
+        /// and the installer files that they name.
+        /// </summary>
+        public void LoadShipped(Func<string, string> edit)
+        {
+            string conf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "conf");
+            File.Copy(Path.Combine(conf, "license.txt"), Path.Combine(Dir, "conf", "license.txt"));
+            File.WriteAllText(Path.Combine(Dir, "CDP-3.0-" + Arch() + ".exe"), "");
+            Load(edit(File.ReadAllText(Path.Combine(conf, "setup.xml"))), File.ReadAllText(Path.Combine(conf, "language.xml")));
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             Type type = (target as Type) ?? target.GetType();

@@ -50,10 +50,7 @@ namespace SetupTests
         [Fact]
         public void ShippedConfigurationWalksEveryPage()
         {
-            string conf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "conf");
-            File.Copy(Path.Combine(conf, "license.txt"), Path.Combine(env.Dir, "conf", "license.txt"));
-            File.WriteAllText(Path.Combine(env.Dir, "CDP-3.0-" + SetupEnvironment.Arch() + ".exe"), "");
-            env.Load(File.ReadAllText(Path.Combine(conf, "setup.xml")), File.ReadAllText(Path.Combine(conf, "language.xml")));
+            env.LoadShipped(xml => xml);
 
             Assert.Equal(12, Configuration.PreTests.PreTestData.Count);
             foreach (PreTestData check in Configuration.PreTests.PreTestData)

@@ -32,14 +32,15 @@ namespace setup.Support
         }
 
         /// <summary>
-        /// Only user-initiated closes (title bar close) route to the exit prompt; closes caused by
-        /// Application.Exit pass through unasked.
+        /// Only user-initiated closes (title bar close) route to the exit prompt, and the close goes
+        /// ahead only once exit is confirmed; closes caused by Application.Exit pass through unasked.
         /// </summary>
         public virtual void FormClosingEvent_event(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 this.CancelBtn_event(sender, e);
+                e.Cancel = !alreadyAskedToExit;
             }
 
         }
