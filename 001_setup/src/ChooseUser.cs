@@ -116,10 +116,10 @@ namespace setup
                 {
                     if (userEditBox.Text.Contains(@"\"))
                     {
-                        // Split yields non-null parts, so the null test never fires; "a\b\c" keeps
-                        // only a and b, and "\svc" gives an empty domain.
+                        // Exactly one backslash is accepted, so the name authenticated is the name
+                        // stored; "\svc" gives an empty domain.
                         domain = userEditBox.Text.Split('\\');
-                        if (domain[0] == null || domain[1] == null)
+                        if (domain.Length != 2)
                             throw new Exception("incomplete or improper domainname\\username");
 
                         Userauthentication ua =
@@ -242,12 +242,12 @@ namespace setup
         /// </summary>
         private void AssignValuesToControls(XmlNode list)
         {
-            // After Application.Exit execution continues, so a null list still fails below with a
-            // NullReferenceException.
+            // After Application.Exit execution continues, so this method returns before the lookups.
             if (list == null)
             {
                 MessageBox.Show("List was null");
                 Application.Exit();
+                return;
             }
             try
             {

@@ -42,11 +42,11 @@ namespace setup {
                 Configuration.Install.RunInstallers();
                 Configuration.Log.write("Installers Run");
             } catch (Exception ex) {
-                // Any installer failure shows its message and exits the application.
-                // NextButton_event below still runs after Application.Exit, which only posts the
-                // shutdown.
+                // Any installer failure shows its message and exits the application without moving
+                // on; Application.Exit only posts the shutdown.
                 MessageBox.Show("There was a problem executing the component installers ('" + ex.Message + "')", "Error");
                 Application.Exit();
+                return;
             }
             base.NextButton_event(sender, e);
         }
@@ -90,11 +90,11 @@ namespace setup {
         /// child by its "index" attribute, and the text comes from the "value" attribute.
         /// </summary>
         private void AssignValuesToControls(XmlNode list) {
-            // Application.Exit does not stop this method, so a null list still falls through to
-            // the lookups below.
+            // Application.Exit does not stop this method, so it returns before the lookups below.
             if (list == null) {
                 MessageBox.Show("List was null");
                 Application.Exit();
+                return;
             }
             XmlNode languageStrings;
             try {

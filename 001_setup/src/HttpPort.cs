@@ -72,6 +72,7 @@ namespace setup {
             if (list == null) {
                 MessageBox.Show("List was null");
                 Application.Exit();
+                return;
             }
             XmlNode languageStrings;
             try {
@@ -170,16 +171,15 @@ namespace setup {
             languageStrings = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "PortInUseErrorTitle");
             string portInUseTitle = languageStrings.Attributes.GetNamedItem("value").Value;
 
-            // At most one warning is shown. When the HTTP port is in use and the user answers Yes,
-            // the HTTPS port is not checked. Answering No keeps the user on this page without
-            // saving.
+            // Each port in use is warned about in turn, HTTP first. Answering No keeps the user on
+            // this page without saving.
             if (tcpConnections.ContainsKey(httpPort)) {
                 DialogResult dialogResult = MessageBox.Show(portInUseText, portInUseTitle, MessageBoxButtons.YesNo);
                 if (dialogResult == DialogResult.No) {
                     return;
                 }
             }
-            else if (tcpConnections.ContainsKey(httpsPort)) {
+            if (tcpConnections.ContainsKey(httpsPort)) {
                 DialogResult dialogResult = MessageBox.Show(portInUseText, portInUseTitle, MessageBoxButtons.YesNo);
                 if (dialogResult == DialogResult.No) {
                     return;

@@ -88,9 +88,10 @@ namespace setup {
                 // The process is started only when LAUNCH_INSTALLER is "yes".
                 // The call waits for it to exit, and its exit code is logged, not checked.
                 if (Configuration.InstallerConfiguration.Get("LAUNCH_INSTALLER") == "yes") {
-                    Process process = Process.Start(installer, arguments);
-                    process.WaitForExit();
-                    Configuration.Log.write("Exit code: " + process.ExitCode);              
+                    using (Process process = Process.Start(installer, arguments)) {
+                        process.WaitForExit();
+                        Configuration.Log.write("Exit code: " + process.ExitCode);              
+                    }
                 }
             } catch {
                 throw;

@@ -37,6 +37,7 @@ namespace setup
             {
                 MessageBox.Show("List was null");
                 System.Windows.Forms.Application.Exit();
+                return;
             }
             try
             {
@@ -53,11 +54,13 @@ namespace setup
                 LicenseAgreement.Text = startNode.Attributes.GetNamedItem("value").Value;
                 startNode = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "LicenseText");
                 lpath = startNode.Attributes.GetNamedItem("value").Value;
-                StreamReader file = new StreamReader(lpath);
-                string v;
-                while ((v = file.ReadLine()) != null)
+                using (StreamReader file = new StreamReader(lpath))
                 {
-                    LicenseText.Text = LicenseText.Text + v + "\r\n";
+                    string v;
+                    while ((v = file.ReadLine()) != null)
+                    {
+                        LicenseText.Text = LicenseText.Text + v + "\r\n";
+                    }
                 }
             }
             catch (IOException io)

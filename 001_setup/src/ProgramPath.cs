@@ -108,6 +108,7 @@ namespace setup
             {
                 MessageBox.Show("List was null");
                 Application.Exit();
+                return;
             }
 
             try

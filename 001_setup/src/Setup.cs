@@ -21,7 +21,8 @@ namespace setup
 	static string LanguageXMLFile = ".\\conf\\language.xml";
 	
 	/// <summary>
-	/// Only "-setupxml &lt;path&gt;" is recognised; other arguments are ignored.
+	/// Only "-setupxml &lt;path&gt;" is recognised; other arguments are ignored. The flag without a
+	/// path after it ends setup quietly.
 	/// </summary>
 	static void parseArguments(string[] args)
         {
@@ -29,9 +30,10 @@ namespace setup
 	   {
 	        if(args[i].Equals("-setupxml"))
 		{
-		    if(args[i+1] == null)
+		    if(i + 1 == args.Length)
 		    {
 		        Application.Exit();	    
+		        throw new InstallerExitException("");
 		    }
 		
 		    setupXMLFile = args[i+1];
@@ -128,13 +130,13 @@ namespace setup
 		{
 
 			XmlNodeList ProductElement = Configuration.SetupDirectivesXML.GetElementsByTagName("PRODUCT");
-			if(ProductElement != null)
+			if(ProductElement.Count > 0)
 			{
 				Configuration.InstallerConfiguration.Set("PRODUCT", ProductElement[0].InnerText);
 			}
 			
 			XmlNodeList VersionElement = Configuration.SetupDirectivesXML.GetElementsByTagName("VERSION");
-			if(VersionElement != null)
+			if(VersionElement.Count > 0)
 			{
 				Configuration.InstallerConfiguration.Set("VERSION", VersionElement[0].InnerText);
 			}
@@ -522,8 +524,7 @@ namespace setup
         try
         {
             TimeSpan timeout = TimeSpan.FromMilliseconds(timeoutmillisec);
-            ServiceController sc = new ServiceController(serviceName);
-	     	   
+            using (ServiceController sc = new ServiceController(serviceName))
             if (sc.Status.Equals(ServiceControllerStatus.Running))
             {
             	Configuration.Log.write("Stopping service " + serviceName);	

@@ -66,11 +66,12 @@ namespace setup
 
         private void AssignValuesToControls(XmlNode list)
         {
-            // Exit does not return, so a null list still reaches list.FirstChild below and throws.
+            // Exit does not return, so this method returns before list.FirstChild below.
             if (list == null)
             {
                 MessageBox.Show("List was null");
                 Application.Exit();
+                return;
             }
             try
             {

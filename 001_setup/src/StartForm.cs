@@ -42,9 +42,9 @@ namespace setup
 
 			// load languages
 			XmlNodeList LanguageList = Configuration.LanguageXML.GetElementsByTagName("LANGUAGE");
-			// The first attribute of each LANGUAGE element is taken as its name, so "name" must be
-			// written first. An element carrying a "default" attribute becomes
-			// Configuration.defaultLanguage, and the last such element wins.
+			// Each LANGUAGE element is listed by its "name" attribute. An element carrying a
+			// "default" attribute becomes Configuration.defaultLanguage, and the last such element
+			// wins.
 			for(int i = 0; i < LanguageList.Count; i++ )
 			{
 				try
@@ -55,9 +55,9 @@ namespace setup
 					
 					if(d != null)
 					{
-						Configuration.defaultLanguage = attribs[0].Value;
+						Configuration.defaultLanguage = ret.Value;
 					}
-					this.LanguageConfig.Items.Add(attribs[0].Value);
+					this.LanguageConfig.Items.Add(ret.Value);
 				}
 				catch
 				{
@@ -84,6 +84,7 @@ namespace setup
 			{
 				MessageBox.Show("List was null");
 				Application.Exit();
+				return;
 			}
 
 			try
@@ -110,10 +111,9 @@ namespace setup
 		}
 		
 		/// <summary>
-		/// Matches the selected text against each element's "name" attribute. Load filled the list
-		/// from the first attribute, so the two agree only when "name" comes first. With duplicate
-		/// names, the last match applied wins. The chosen language becomes the default that every
-		/// later page and the pre-install checks read.
+		/// Matches the selected text against each element's "name" attribute, the one Load filled
+		/// the list from. With duplicate names, the last match applied wins. The chosen language
+		/// becomes the default that every later page and the pre-install checks read.
 		/// </summary>
 		private void LanguageConfig_SelectionChangeCommitted(object sender, EventArgs e)
 		{

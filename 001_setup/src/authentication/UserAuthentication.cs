@@ -18,8 +18,7 @@ namespace setup.authentication
             _path = path;
         }
         /// <summary>
-        /// The finalizer releases the local query entry; the domain check disposes nothing it
-        /// creates.
+        /// The finalizer releases the local query entry; the domain check disposes its own entry.
         /// </summary>
         ~Userauthentication()
         {
@@ -59,6 +58,10 @@ namespace setup.authentication
             catch (Exception ex)
             {
                 throw new Exception("Error authenticating user. " + ex.Message);
+            }
+            finally
+            {
+                entry.Dispose();
             }
             return true;
         }
