@@ -52,10 +52,11 @@ namespace CDPConfig
                     string name = lang.Attributes.GetNamedItem( "name" ).Value;
                     if( name == language )
                     {
-                        // Every child node must carry name and value attributes, or loading stops
-                        // with an exception.
+                        // Every child element must carry name and value attributes, or loading stops
+                        // with an exception; comments and other non-element nodes are skipped.
                         foreach( XmlNode LB in lang.ChildNodes )
                         {
+                            if( LB.NodeType != XmlNodeType.Element ) continue;
                             XmlNode key = LB.Attributes.GetNamedItem( "name" );
                             XmlNode value = LB.Attributes.GetNamedItem( "value" );
                             if( key == null || value == null ) throw new Exception( "Missing important tag data (name or value)" );

@@ -231,7 +231,7 @@ namespace CDPConfig
 				serverService.Stop();
 				serverService.WaitForStatus(ServiceControllerStatus.Stopped, timeout);
 				serverService.Start();
-				serverService.WaitForStatus(ServiceControllerStatus.StartPending, timeout);
+				serverService.WaitForStatus(ServiceControllerStatus.Running, timeout);
                 MessageBox.Show(Configure.getLabelFromKey("SERVER_RESTART_SUCCESS"));
             }
             catch (Exception restartException)
@@ -265,6 +265,7 @@ namespace CDPConfig
                     // If Stop cannot be issued, processes named "cdp" are killed so that Start
                     // below begins from a stopped service.
                     if(!killProcessByName("cdp")){
+                         Cursor = Cursors.Default;
                          MessageBox.Show(Configure.getLabelFromKey("AGENT_TIMEOUT_ERROR"));
                          return;
                     }
@@ -277,7 +278,9 @@ namespace CDPConfig
                     // StartPending or Running.
                     if(!agentService.Status.Equals(ServiceControllerStatus.StartPending) && 
                        !agentService.Status.Equals(ServiceControllerStatus.Running)){
+                        Cursor = Cursors.Default;
                         MessageBox.Show(Configure.getLabelFromKey("AGENT_TIMEOUT_ERROR"));       
+                        return;
                    }
                 }
                 MessageBox.Show(Configure.getLabelFromKey("AGENT_RESTART_SUCCESS"));
@@ -336,8 +339,11 @@ namespace CDPConfig
                 Cursor = Cursors.WaitCursor;
                 int result = CredentialsInterface.setUserNamePassword(CredentialsUserEdit.Text, CredentialsPassword1.Text);
                 if (result != 0)
+                {
+                    Cursor = Cursors.Default;
                     System.Windows.Forms.MessageBox.Show("Error writing configuration file");
-
+                    return;
+                }
 
                 Cursor = Cursors.Default;
                 MessageBox.Show(Configure.getLabelFromKey("SET_CREDENTIALS_SUCCESS"));
@@ -379,6 +385,7 @@ namespace CDPConfig
                 result = Tabs.ServerPorts.setHttpPort(httpVal.ToString());
                 if (result != 1)
                 {
+                    Cursor = Cursors.Default;
                     MessageBox.Show(Configure.getLabelFromKey("SET_HTTP_PORT_ERROR"));
                     return;
                 }
@@ -387,6 +394,7 @@ namespace CDPConfig
                 result = Tabs.ServerPorts.setHttpsPort(spinServerPorts_HTTPSEdit.Value.ToString());
                 if (result != 1)
                 {
+                    Cursor = Cursors.Default;
                     MessageBox.Show(Configure.getLabelFromKey("SET_HTTPS_PORT_ERROR"));
                     return;
                 }
@@ -429,12 +437,16 @@ namespace CDPConfig
             int result = Tabs.AgentConfig.setAgentPort(spinAgentConfig_PortEdit.Value.ToString());
             if (result != 0)
             {
+                Cursor = Cursors.Default;
+                AgentConfig_ApplyButton.Enabled = true;
                 MessageBox.Show(Configure.getLabelFromKey("SET_AGENT_PORT_ERROR"));
                 return;
             }
             result = Tabs.AgentConfig.setAgentDebug(agentDebug_checkbox.Checked);
             if (result != 0)
             {
+                Cursor = Cursors.Default;
+                AgentConfig_ApplyButton.Enabled = true;
                 MessageBox.Show(Configure.getLabelFromKey("SET_AGENT_DEBUG_ERROR"));
                 return;
             }
@@ -736,8 +748,9 @@ namespace CDPConfig
         {
             try
             {
-                RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Session Manager\Environment");
-                string PROCESSOR_ARCHITECTURE = (string)regKey.GetValue("PROCESSOR_ARCHITECTURE");
+                string PROCESSOR_ARCHITECTURE;
+                using (RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Session Manager\Environment"))
+                    PROCESSOR_ARCHITECTURE = (string)regKey.GetValue("PROCESSOR_ARCHITECTURE");
 
                 if (PROCESSOR_ARCHITECTURE.Equals("x86"))
                 {
@@ -819,7 +832,7 @@ namespace CDPConfig
             {
                 if (!is64BitOperatingSystem())
                 {
-                    if (MaxAvailableMemory > 1024)
+                    if (MaxAvailableMemory > 2048)
                     {
                         HeapSetting_TRACKBAR.Maximum = 1024;
                     }

@@ -58,5 +58,22 @@ namespace CDPConfigTests
             }
             Assert.Contains("Read http.port=8080", File.ReadAllText(Path.Combine(dir, "log", "CDPConfig.log")));
         }
+
+        [Fact]
+        public void AFailedCredentialsWriteKeepsTheEntries()
+        {
+            Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Session Manager\Environment").SetValue("PROCESSOR_ARCHITECTURE", "AMD64");
+            using (cdpConfigUtil form = new cdpConfigUtil())
+            {
+                Call(form, "cdpConfigUtil_Load");
+                File.WriteAllText(Path.Combine(dir, "conf", "server.conf"), "http.port=8080\n");
+                Field<TextBox>(form, "CredentialsUserEdit").Text = "operator";
+                Field<TextBox>(form, "CredentialsPassword1").Text = "s3cret";
+                Field<TextBox>(form, "CredentialsPassword2").Text = "s3cret";
+
+                Assert.Equal(1, MessageBoxes.Answer(DialogResult.OK, () => Call(form, "CredentialsApplyButton_Click")));
+                Assert.Equal("operator", Field<TextBox>(form, "CredentialsUserEdit").Text);
+            }
+        }
     }
 }
