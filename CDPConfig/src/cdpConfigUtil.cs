@@ -886,7 +886,7 @@ namespace CDPConfig
                 // The percentage is value*100/memory, rounded to even: 512 of 8192 MB is 6.25,
                 // shown as "6%". Setting the text box above raises TextChanged, which writes the
                 // same value back to the trackbar.
-                HeapSize_SizeDescription_LABEL.Text = Math.Round((double)((double)((Convert.ToInt32(HeapSetting_TEXTBOX.Text)) * 100) / (double)MaxAvailableMemory)).ToString() + "%";
+                HeapSize_SizeDescription_LABEL.Text = Math.Round((double)(Convert.ToInt32(HeapSetting_TEXTBOX.Text) * 100) / MaxAvailableMemory).ToString() + "%";
             }
             catch (Exception ex)
             {
@@ -1239,9 +1239,8 @@ namespace CDPConfig
         public ulong calculateMemSize(double percentage)
         {
             float totalMem = GetTotalPhysicalMemory();
-            double value = ((double)percentage * totalMem) / 100;
+            double value = (percentage * totalMem) / 100;
             value = Math.Round(value);
-            Math.Round((double)totalMem);
             return (ulong)value;
         }
 
@@ -1258,7 +1257,7 @@ namespace CDPConfig
         {
             HeapSetting_TRACKBAR.Value = (int)DefaultHeapSize;
             HeapSetting_TEXTBOX.Text = HeapSetting_TRACKBAR.Value.ToString();
-            HeapSize_SizeDescription_LABEL.Text = Math.Round((double)((double)((Convert.ToInt32(HeapSetting_TEXTBOX.Text)) * 100) / (double)MaxAvailableMemory)).ToString() + "%";
+            HeapSize_SizeDescription_LABEL.Text = Math.Round((double)(Convert.ToInt32(HeapSetting_TEXTBOX.Text) * 100) / MaxAvailableMemory).ToString() + "%";
         }
 
         /// <summary>
@@ -1298,7 +1297,7 @@ namespace CDPConfig
         private void HeapSetting_TRACKBAR_Scroll(object sender, EventArgs e)
         {
             HeapSetting_TEXTBOX.Text = HeapSetting_TRACKBAR.Value.ToString();
-            HeapSize_SizeDescription_LABEL.Text = Math.Round((double)((double)((Convert.ToInt32(HeapSetting_TEXTBOX.Text)) * 100) / (double)MaxAvailableMemory)).ToString() + "%";
+            HeapSize_SizeDescription_LABEL.Text = Math.Round((double)(Convert.ToInt32(HeapSetting_TEXTBOX.Text) * 100) / MaxAvailableMemory).ToString() + "%";
         }
 
         /// <summary>
@@ -1313,7 +1312,7 @@ namespace CDPConfig
                 if (HeapSetting_TEXTBOX.Text != "" && Convert.ToInt32(HeapSetting_TEXTBOX.Text) >= HeapSetting_TRACKBAR.Minimum && Convert.ToInt32(HeapSetting_TEXTBOX.Text) <= HeapSetting_TRACKBAR.Maximum)
                 {
                     HeapSetting_TRACKBAR.Value = Convert.ToInt32(HeapSetting_TEXTBOX.Text);
-                    HeapSize_SizeDescription_LABEL.Text = Math.Round((double)((double)((Convert.ToInt32(HeapSetting_TEXTBOX.Text)) * 100) / (double)MaxAvailableMemory)).ToString() + "%";
+                    HeapSize_SizeDescription_LABEL.Text = Math.Round((double)(Convert.ToInt32(HeapSetting_TEXTBOX.Text) * 100) / MaxAvailableMemory).ToString() + "%";
                 }
             }
             catch (Exception)

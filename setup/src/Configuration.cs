@@ -77,8 +77,7 @@ namespace setup
 	                string t1 = t[i].Attributes.GetNamedItem("name").Value;
 	                if (t1 == name)
 	                {
-	                        string prev = t[i].Attributes.GetNamedItem("previous").Value;
-	                        return prev;
+	                        return t[i].Attributes.GetNamedItem("previous").Value;
 	                }
 	        }
 	
@@ -92,8 +91,7 @@ namespace setup
 	                string t1 = t[i].Attributes.GetNamedItem("name").Value;
 	                if (t1 == name)
 	                {
-	                        string next = t[i].Attributes.GetNamedItem("next").Value;
-	                        return next;
+	                        return t[i].Attributes.GetNamedItem("next").Value;
 	                }
 	        }
 	
@@ -150,8 +148,7 @@ namespace setup
                             return t;
                         }
                     }
-					XmlNode t2 = t.NextSibling;
-					t = t2;
+					t = t.NextSibling;
                 }
                 while (t != null);
             }

@@ -73,8 +73,7 @@ namespace setup
 			
                 // An unknown name returns null rather than throwing; callers use null to disable a
                 // navigation button.
-                Form f = (Form)DialogHash[ident];
-                return f;
+                return (Form)DialogHash[ident];
         }
     }
 }

@@ -186,7 +186,7 @@ namespace setup {
             this.FinishBrief.Size = new Size(0x37, 13);
             this.FinishBrief.TabIndex = 4;
             this.FinishBrief.Text = "FinishBrief";
-            this.panel1.BackgroundImage = (Image)Properties.Resources._150x57;
+            this.panel1.BackgroundImage = Properties.Resources._150x57;
             this.panel1.BackgroundImageLayout = ImageLayout.Stretch;
             this.panel1.Location = new Point(-1, 1);
             this.panel1.Name = "panel1";

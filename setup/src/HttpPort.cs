@@ -277,7 +277,7 @@ namespace setup {
             this.HttpPortBrief.Size = new Size(0x43, 13);
             this.HttpPortBrief.TabIndex = 0;
             this.HttpPortBrief.Text = "HttpPortBrief";
-            this.panel1.BackgroundImage = (Image)Properties.Resources._150x57;
+            this.panel1.BackgroundImage = Properties.Resources._150x57;
             this.panel1.BackgroundImageLayout = ImageLayout.Stretch;
             this.panel1.Location = new Point(0, 0);
             this.panel1.Name = "panel1";

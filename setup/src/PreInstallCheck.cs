@@ -51,7 +51,6 @@ namespace setup
             SetupTest t = Configuration.PreTestReg.getTest(data.TestName);
             t.executeTest(data);
             bool result = t.isPassed;
-            string details = t.Message;
             Configuration.PreTests.setTestStatus(data.TestName, result);
             if (data.TestName == "INCOMPATIBLE_VERSION_CHECK" && !result)
             {
@@ -180,7 +179,7 @@ namespace setup
                 TestNameHeader.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
                 StatusHeader = new System.Windows.Forms.ColumnHeader();
                 ls = Configuration.getSiblingNodeOnAttribute(Configuration.getLanguageChild(Configuration.defaultLanguage), "index", "PreTestStatusColumnHeader");
-                StatusHeader.Text = ls.Attributes.GetNamedItem("value").Value; ;
+                StatusHeader.Text = ls.Attributes.GetNamedItem("value").Value;
                 len = StatusHeader.Text.Length * (int)TestGrid.Font.SizeInPoints;
                 foreach (PreTestData data in Configuration.PreTests.PreTestData)
                 {

@@ -46,11 +46,9 @@ namespace setup
         /// </summary>
         public Tests.SetupTest getTest(string name)
         {
-            string MethodName;
             foreach (SetupTest item in TestItems)
             {
-                MethodName = item.TestName();
-                if (MethodName == name)
+                if (item.TestName() == name)
                 {
                     return item;
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Globalization;
 using System.IO;
 using System.Xml;
 using setup.Support;
@@ -240,7 +239,6 @@ namespace setup
         /// </summary>
         private string ConvertBytesToForm(Int64 t)
         {
-            NumberFormatInfo nfi = CultureInfo.CurrentCulture.NumberFormat;
             Int64 terra = 1048576;
             Int64 gigabyte = 1024 * 1024 * 1024;
             Int64 megabyte = 1048576;

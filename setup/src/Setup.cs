@@ -292,8 +292,7 @@ namespace setup
 			// variable
 			try
 			{
-				string variable = attribs.GetNamedItem("variable").Value;
-			    	PreTest.variable = variable;
+				PreTest.variable = attribs.GetNamedItem("variable").Value;
 			}
 			catch
 			{

@@ -51,7 +51,6 @@ namespace setup
 				{
 					XmlNode ret = LanguageList[i].Attributes.GetNamedItem("name");
 					XmlNode d = LanguageList[i].Attributes.GetNamedItem("default");
-				        XmlAttributeCollection attribs = LanguageList[i].Attributes;
 					
 					if(d != null)
 					{

@@ -39,11 +39,9 @@ namespace setup.Support
 	    
 	    public static string getRegistryKey(string str)
 	    {
-		    string reg_temp = str;		    
 		    string[] str1, str2;
-		    string ret;
 		    
-		    str1 = reg_temp.Split(',');
+		    str1 = str.Split(',');
 		    if(str1.Length < 1)
 		    {
 			    throw new Exception("improperly formatted registry string. Missing ','?");
@@ -54,23 +52,19 @@ namespace setup.Support
 			    throw new Exception("improperly formatted registry string. No '\\' found to split on");
 		    
 		    // Drops the root segment, so "HKLM" alone gives an empty key.
-		    ret = String.Join("\\", str2, 1, str2.Length - 1);
-		    return ret;
+		    return String.Join("\\", str2, 1, str2.Length - 1);
 	    }
 
 	    public static string getRegistryValue(string ret)
 	    {
-		    string value_temp;
 		    string[] split1;
 		    
-		    value_temp = ret;
-		    split1 = value_temp.Split(',');
+		    split1 = ret.Split(',');
 		    if(split1.Length < 1)
 		    {
 			    throw new Exception("improperly formatted registry string");
 		    }
 		    
-		    string arg1 = split1[0];
 		    // Only the text between the first and second commas is used as the value name.
 		    string arg2 = split1[1];
 		    if(arg2 == null) return "";

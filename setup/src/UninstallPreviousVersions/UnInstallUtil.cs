@@ -46,7 +46,7 @@ namespace setup.UninstallPreviousVersions
             {
                 using (ServiceController sc = new ServiceController(serviceName))
                 {
-                    return (ServiceState)(int)sc.Status;
+                    return (ServiceState)sc.Status;
                 }
             }
             catch
