@@ -162,7 +162,7 @@ namespace CDPConfig
             throw new Exception("Configuration File 'CDPConfigUtility.xml' could not be found");
         }
         /// <summary>
-        /// The working directory is looked up with argument 2 first, then 1, then falls back to the
+        /// The working directory is the server's first, then the agent's, then falls back to the
         /// current directory. The XML must be loaded before ConfigureControls because every label
         /// comes from it. On failure Application.Exit only starts shutdown; the service checks
         /// after the catch still run.
@@ -171,9 +171,9 @@ namespace CDPConfig
         {
             try
             {
-                CDPWorkingDirectory = Tabs.Utility.convertPtrToString(Tabs.Utility.getCDPWorkingDir(2));
+                CDPWorkingDirectory = Tabs.Utility.convertPtrToString(Tabs.Utility.getCDPWorkingDir(Tabs.Utility.SERVER));
 				if(CDPWorkingDirectory == null)
-					CDPWorkingDirectory = Tabs.Utility.convertPtrToString(Tabs.Utility.getCDPWorkingDir(1));
+					CDPWorkingDirectory = Tabs.Utility.convertPtrToString(Tabs.Utility.getCDPWorkingDir(Tabs.Utility.AGENT));
                 if (CDPWorkingDirectory == null)
                     CDPWorkingDirectory = ".";
                 Tabs.Utility.setDebugMode(1);
