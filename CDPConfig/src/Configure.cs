@@ -54,11 +54,11 @@ namespace CDPConfig
                     {
                         // Every child element must carry name and value attributes, or loading stops
                         // with an exception; comments and other non-element nodes are skipped.
-                        foreach( XmlNode LB in lang.ChildNodes )
+                        foreach( XmlNode label in lang.ChildNodes )
                         {
-                            if( LB.NodeType != XmlNodeType.Element ) continue;
-                            XmlNode key = LB.Attributes.GetNamedItem( "name" );
-                            XmlNode value = LB.Attributes.GetNamedItem( "value" );
+                            if( label.NodeType != XmlNodeType.Element ) continue;
+                            XmlNode key = label.Attributes.GetNamedItem( "name" );
+                            XmlNode value = label.Attributes.GetNamedItem( "value" );
                             if( key == null || value == null ) throw new Exception( "Missing important tag data (name or value)" );
                             // Hashtable.Add throws on a repeated name, so each key may appear only
                             // once across all LANGUAGE elements sharing the chosen name.

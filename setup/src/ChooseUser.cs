@@ -229,7 +229,7 @@ namespace setup
             try
             {
                 this.AssignValuesToControls(
-                    Configuration.getLangageRootNode(Configuration.defaultLanguage));
+                    Configuration.getLanguageRootNode(Configuration.defaultLanguage));
             }
             catch
             {

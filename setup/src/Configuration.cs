@@ -102,7 +102,7 @@ namespace setup
 	    /// Returns the first LANGUAGE element whose name attribute matches exactly, or null. Every
 	    /// LANGUAGE element needs a name attribute, or this throws.
 	    /// </summary>
-	    public static XmlNode getLangageRootNode(string language)
+	    public static XmlNode getLanguageRootNode(string language)
         {
             int i;
             XmlNodeList lnodes = LanguageXML.GetElementsByTagName("LANGUAGE");
@@ -120,7 +120,7 @@ namespace setup
         public static XmlNode getLanguageChild(string language)
         {
             // The language argument is ignored and the default language is always used.
-            return Configuration.getLangageRootNode(Configuration.defaultLanguage).FirstChild.FirstChild;
+            return Configuration.getLanguageRootNode(Configuration.defaultLanguage).FirstChild.FirstChild;
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace setup {
         private void Finish_Load(object sender, EventArgs e) {
             try {
                 base.Load_event(sender, e);
-                this.AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+                this.AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList groups = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
                 string nextScreenName = Configuration.getNextSiblingNodeOnName(groups[0].ChildNodes, "Finish");

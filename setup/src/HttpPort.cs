@@ -44,7 +44,7 @@ namespace setup {
                 this.HttpPortEdit.Text = Configuration.InstallerConfiguration.Get("HTTP_PORT");
                 this.HttpsPortEdit.Text = Configuration.InstallerConfiguration.Get("HTTPS_PORT");
 
-                this.AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+                this.AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList groups = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
                 // Navigation is worked out from the neighbours of this page's own "HttpPort" entry
@@ -163,7 +163,7 @@ namespace setup {
             Hashtable tcpConnections = httpPortTest.GetTcpConnections();
 
             XmlNode languageStrings;
-            XmlNode list = Configuration.getLangageRootNode(Configuration.defaultLanguage);
+            XmlNode list = Configuration.getLanguageRootNode(Configuration.defaultLanguage);
             // The warning text is fetched before the check. A missing PortInUseError or
             // PortInUseErrorTitle entry therefore throws even when no port is in use.
             languageStrings = Configuration.getSiblingNodeOnAttribute(list.FirstChild.FirstChild, "index", "PortInUseError");

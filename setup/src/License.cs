@@ -116,17 +116,17 @@ namespace setup
             Load_event(sender, e);
             this.Text = Configuration.InstallerConfiguration.Get("PRODUCT_TITLE");
             NextButton.Select();
-            AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+            AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
             XmlNodeList arr = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
             string target = Configuration.getNextSiblingNodeOnName(arr[0].ChildNodes, "License");
-            System.Windows.Forms.Form Handler = DialogRegistry.getNextDialog(target);
-            if (Handler == null)
+            System.Windows.Forms.Form nextDialog = DialogRegistry.getNextDialog(target);
+            if (nextDialog == null)
             {
                 this.NextButton.Enabled = false;
             }
             target = Configuration.getPreviousSiblingNodeOnName(arr[0].ChildNodes, "License");
-            Handler = DialogRegistry.getNextDialog(target);
-            if (Handler == null)
+            nextDialog = DialogRegistry.getNextDialog(target);
+            if (nextDialog == null)
             {
                 PreviousButton.Enabled = false;
             }

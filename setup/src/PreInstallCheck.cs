@@ -215,17 +215,17 @@ namespace setup
             }
         }
 
-        private string getTestMessage(bool test, bool run, PreTestData j)
+        private string getTestMessage(bool passed, bool tested, PreTestData data)
         {
-            if (run)
+            if (tested)
             {
-                if (test)
+                if (passed)
                 {
-                    return j.passMessage;
+                    return data.passMessage;
                 }
                 else
                 {
-                    return j.failMessage;
+                    return data.failMessage;
                 }
             }
             else
@@ -233,11 +233,11 @@ namespace setup
                 return "";
             }
         }
-        private string getTestExpected(PreTestData j)
+        private string getTestExpected(PreTestData data)
         {
-            if (j.ShowExpected)
+            if (data.ShowExpected)
             {
-                return j.testValueDisplay;
+                return data.testValueDisplay;
             }
             else
             {
@@ -245,24 +245,23 @@ namespace setup
             }
         }
         /// <summary>
-        /// Callers pass isCritical as the third argument. A failed non-critical test shows
-        /// TestNotRecommended, a failed critical one shows TestFail, and a test not yet run shows
-        /// an empty string.
+        /// A failed non-critical test shows TestNotRecommended, a failed critical one shows
+        /// TestFail, and a test not yet run shows an empty string.
         /// </summary>
-        private string getTestStatus(bool test, bool run, bool recommended)
+        private string getTestStatus(bool passed, bool tested, bool critical)
         {
             try
             {
                 XmlNode status;
-                if (run)
+                if (tested)
                 {
-                    if (test)
+                    if (passed)
                     {
                         status = Configuration.getSiblingNodeOnAttribute(Configuration.getLanguageChild(Configuration.defaultLanguage), "index", "TestPassed");
                     }
                     else
                     {
-                        if (!recommended)
+                        if (!critical)
                         {
                             status = Configuration.getSiblingNodeOnAttribute(Configuration.getLanguageChild(Configuration.defaultLanguage), "index", "TestNotRecommended");
                         }
@@ -325,18 +324,18 @@ namespace setup
                 Load_event(sender, e);
                 this.Text = Configuration.InstallerConfiguration.Get("PRODUCT_TITLE");
                 NextButton.Select();
-                AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+                AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
                 XmlNodeList arr = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
                 string target = Configuration.getNextSiblingNodeOnName(arr[0].ChildNodes, "PreInstallCheck");
-                System.Windows.Forms.Form Handler = DialogRegistry.getNextDialog(target);
-                if (Handler == null)
+                System.Windows.Forms.Form nextDialog = DialogRegistry.getNextDialog(target);
+                if (nextDialog == null)
                 {
                     NextButton.Enabled = false;
                     noNextDialog = true;
                 }
                 target = Configuration.getPreviousSiblingNodeOnName(arr[0].ChildNodes, "PreInstallCheck");
-                Handler = DialogRegistry.getNextDialog(target);
-                if (Handler == null)
+                nextDialog = DialogRegistry.getNextDialog(target);
+                if (nextDialog == null)
                 {
                     PreviousButton.Enabled = false;
                     noPreviousDialog = true;

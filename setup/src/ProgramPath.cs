@@ -68,7 +68,7 @@ namespace setup
                 // Setting Text raises TextChanged, which writes the same value back to INSTALLDIR.
                 InstallationDirectory.Text = Configuration.InstallerConfiguration.Get("INSTALLDIR");
 
-                AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+                AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList screens = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
                 // The neighbouring screens are found relative to the "ProgramPath" node in the
@@ -237,39 +237,39 @@ namespace setup
         /// "1.5G", exactly 1073741824 gives "1024.0M", and 1048576 or less gives the bare number
         /// with no unit suffix.
         /// </summary>
-        private string ConvertBytesToForm(Int64 t)
+        private string ConvertBytesToForm(Int64 bytes)
         {
-            Int64 terra = 1048576;
+            Int64 terabyte = 1048576;
             Int64 gigabyte = 1024 * 1024 * 1024;
             Int64 megabyte = 1048576;
             String returnval = "0B";
 
             // 1048576 * 1048576 = 1099511627776, which is 2^40. This is done in Int64 after the
             // declaration, so the product does not overflow Int32.
-            terra *= 1048576;
-            if (t > terra)
+            terabyte *= 1048576;
+            if (bytes > terabyte)
             {
                 // TB
-                float newt = ((float)t / terra);
+                float newt = ((float)bytes / terabyte);
                 // String.Format uses the current culture, so the decimal separator follows the
                 // user's locale.
                 returnval = String.Format("{0:0.0}T", newt);
             }
-            else if (t > gigabyte)
+            else if (bytes > gigabyte)
             {
                 // GB
-                float newt = ((float)t / gigabyte);
+                float newt = ((float)bytes / gigabyte);
                 returnval = String.Format("{0:0.0}G", newt);
             }
-            else if (t > megabyte)
+            else if (bytes > megabyte)
             {
                 // MB
-                float newt = ((float)t / megabyte);
+                float newt = ((float)bytes / megabyte);
                 returnval = String.Format("{0:0.0}M", newt);
             }
             else
             {
-                returnval = Convert.ToString(t);
+                returnval = Convert.ToString(bytes);
             }
 
             return returnval;

@@ -39,7 +39,7 @@ namespace setup
             {
                 // Only this message is read from the language file; the empty-field messages are
                 // fixed English text.
-                XmlNode n = Configuration.getLangageRootNode(Configuration.defaultLanguage);
+                XmlNode n = Configuration.getLanguageRootNode(Configuration.defaultLanguage);
                 XmlNode o = Configuration.getSiblingNodeOnAttribute(n.FirstChild.FirstChild, "index", "ServerUserNameValidateFail");
                 string m = o.Attributes.GetNamedItem("value").Value;
 				
@@ -117,7 +117,7 @@ namespace setup
                 // what was entered.
                 userEditBox.Text = Configuration.InstallerConfiguration.Get("SERVER_USER_NAME");
                 NextButton.Select();
-                AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+                AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
 
                 XmlNodeList n = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
                 // Neighbours are looked up under this page's own "ServerUserName" screen entry.

@@ -50,7 +50,7 @@ namespace setup
 
             // Labels are set before the button states are decided; any lookup failure is rethrown
             // unchanged.
-            AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+            AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
             XmlNodeList n = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
             // Finish ends setup rather than opening a next screen, and this page's own entry has
             // none, so Finish follows the "License" entry; Previous follows this page's own entry.

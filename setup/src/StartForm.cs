@@ -49,14 +49,14 @@ namespace setup
 			{
 				try
 				{
-					XmlNode ret = LanguageList[i].Attributes.GetNamedItem("name");
-					XmlNode d = LanguageList[i].Attributes.GetNamedItem("default");
+					XmlNode name = LanguageList[i].Attributes.GetNamedItem("name");
+					XmlNode defaultAttribute = LanguageList[i].Attributes.GetNamedItem("default");
 					
-					if(d != null)
+					if(defaultAttribute != null)
 					{
-						Configuration.defaultLanguage = ret.Value;
+						Configuration.defaultLanguage = name.Value;
 					}
-					this.LanguageConfig.Items.Add(ret.Value);
+					this.LanguageConfig.Items.Add(name.Value);
 				}
 				catch
 				{
@@ -68,7 +68,7 @@ namespace setup
 
 			// fetch global language strings for this page
 			AssignValuesToControls(
-				Configuration.getLangageRootNode(Configuration.defaultLanguage)
+				Configuration.getLanguageRootNode(Configuration.defaultLanguage)
 			);
 		}
 		
@@ -119,11 +119,11 @@ namespace setup
 			XmlNodeList LanguageList = Configuration.LanguageXML.GetElementsByTagName("LANGUAGE");			
 			for(int i = 0; i < LanguageList.Count; i++)
 			{
-				XmlNode d = LanguageList[i].Attributes.GetNamedItem("name");
+				XmlNode name = LanguageList[i].Attributes.GetNamedItem("name");
 								
-				if(d.InnerText == (string)this.LanguageConfig.SelectedItem)
+				if(name.InnerText == (string)this.LanguageConfig.SelectedItem)
 				{
-					Configuration.defaultLanguage = d.InnerText;
+					Configuration.defaultLanguage = name.InnerText;
 					AssignValuesToControls(LanguageList[i]);
 				}
 			}

@@ -49,7 +49,7 @@ namespace setup
 
             // The driver's first check passes when either class key still lists the driver among
             // its upper filters.
-            if (un.doesUpperFiler533Exist() || un.doesUpperFiler71AExist())
+            if (un.doesUpperFilter533Exist() || un.doesUpperFilter71AExist())
             {
                 updateGridValue("PASSED", 0, 1);
             }

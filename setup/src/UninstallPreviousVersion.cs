@@ -82,7 +82,7 @@ namespace setup
             {
                 string messageString;
                 string titleString;
-                XmlNode lang = Configuration.getLangageRootNode(Configuration.defaultLanguage);
+                XmlNode lang = Configuration.getLanguageRootNode(Configuration.defaultLanguage);
                 XmlNode node;
 
                 node = Configuration.getSiblingNodeOnAttribute(lang.FirstChild.FirstChild, "index", "ProgramRebootPrompt");
@@ -118,7 +118,7 @@ namespace setup
             try
             {
                 base.Load_event(sender, e);
-                AssignValuesToControls(Configuration.getLangageRootNode(Configuration.defaultLanguage));
+                AssignValuesToControls(Configuration.getLanguageRootNode(Configuration.defaultLanguage));
             }
             catch
             {

@@ -51,8 +51,8 @@ namespace SetupTests
 
             AddTraces();
             UnInstallVersion2x agent = new UnInstallVersion2x();
-            Assert.True(drivers.doesUpperFiler71AExist());
-            Assert.True(drivers.doesUpperFiler533Exist());
+            Assert.True(drivers.doesUpperFilter71AExist());
+            Assert.True(drivers.doesUpperFilter533Exist());
             Assert.Equal(Path.Combine(agentDir, "cdp.exe"), agent.getInstalledPath());
             Assert.True(agent.driversFilesExist());
             Assert.True(agent.isInstalled());

@@ -154,7 +154,7 @@ namespace setup.Support
             try
             {
                 string iw_exit,iw_exit_title;
-                XmlNode Root = Configuration.getLangageRootNode(Configuration.defaultLanguage);
+                XmlNode Root = Configuration.getLanguageRootNode(Configuration.defaultLanguage);
                 // Prompt text is read from the default language file; a missing entry throws a
                 // NullReferenceException out of this handler.
                 XmlNode n1 = Configuration.getSiblingNodeOnAttribute(Root.FirstChild.FirstChild, "index", "ProgramExitPrompt");

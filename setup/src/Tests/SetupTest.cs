@@ -19,7 +19,7 @@ namespace setup.Tests
 	return null;
       }
       
-      public virtual void executeTest(PreTestData varName)
+      public virtual void executeTest(PreTestData testData)
       {
 	this.isPassed = true;
       }

@@ -37,14 +37,14 @@ namespace setup.UninstallPreviousVersions
         {
             // In upgrade mode it reports not installed even when traces remain, so unInstall then
             // does nothing and returns true.
-            if (doesUpperFiler71AExist() || doesUpperFiler533Exist() || !isDriverServiceOk())
+            if (doesUpperFilter71AExist() || doesUpperFilter533Exist() || !isDriverServiceOk())
             {
                 if (!Configuration.UpgradeMode()) return true;
             }
             return false;
         }
 
-        public bool doesUpperFiler71AExist()
+        public bool doesUpperFilter71AExist()
         {
             string[] upperFilter = UnInstallUtil.getMultiLineRegistryValueForSubKey(UnInstallUtil.RegistryClass.LocalMachine, DRIVER_UPPER_FILTER_71A, DRIVER_UPPER_SUBKEY);
             // Only this driver's own name counts; other filters (volsnap) are listed there too.
@@ -55,7 +55,7 @@ namespace setup.UninstallPreviousVersions
             return false;
         }
 
-        public bool doesUpperFiler533Exist()
+        public bool doesUpperFilter533Exist()
         {
             string[] upperFilter = UnInstallUtil.getMultiLineRegistryValueForSubKey(UnInstallUtil.RegistryClass.LocalMachine, DRIVER_UPPER_FILTER_533, DRIVER_UPPER_SUBKEY);
             if (Array.Exists(upperFilter, isDriverName))
@@ -85,12 +85,12 @@ namespace setup.UninstallPreviousVersions
             return UnInstallUtil.setMultiLineRegistryValueForSubKey(UnInstallUtil.RegistryClass.LocalMachine, classKey, DRIVER_UPPER_SUBKEY, remaining);
         }
 
-        protected  bool removeUpperFilers()
+        protected  bool removeUpperFilters()
         {
             bool returnValue = true;
             // Takes only this driver's entry out of UpperFilters. Both keys are tried even when
             // the first one fails.
-            if (doesUpperFiler71AExist())
+            if (doesUpperFilter71AExist())
             {
                 if (!removeUpperFilter(DRIVER_UPPER_FILTER_71A))
                 {
@@ -99,7 +99,7 @@ namespace setup.UninstallPreviousVersions
 
                 }
             }
-            if (doesUpperFiler533Exist())
+            if (doesUpperFilter533Exist())
             {
                 if (!removeUpperFilter(DRIVER_UPPER_FILTER_533))
                 {
@@ -118,7 +118,7 @@ namespace setup.UninstallPreviousVersions
 
             // The service is deleted first, and the filter step is skipped if that fails because
             // of short-circuit evaluation.
-            if (!UnInstallUtil.deleteService(DRIVER_NAME) || !removeUpperFilers())
+            if (!UnInstallUtil.deleteService(DRIVER_NAME) || !removeUpperFilters())
             {
                 return false;
             }
