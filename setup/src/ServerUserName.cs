@@ -67,8 +67,7 @@ namespace setup
 		
         private void AssignValuesToControls(XmlNode list)
         {
-            // Application.Exit does not stop this method, so a null list falls through to the try
-            // block and fails there on list.FirstChild.
+            // Application.Exit does not stop this method, so it returns before the lookups below.
             if (list == null)
             {
                 MessageBox.Show("List was null");
