@@ -958,18 +958,18 @@ namespace CDPConfig
                 XmlNodeList uiNodes = Configure.Configuration.GetElementsByTagName("UI");
                 if (uiNodes == null)
                     throw new Exception("Missing UI tag");
-                string Name;
-                string Show;
+                string tabName;
+                string show;
                 foreach (XmlNode node in uiNodes[0].ChildNodes)
                 {
-                    Name = node.Attributes.GetNamedItem("name").Value;
-                    Show = node.Attributes.GetNamedItem("show").Value;
-                    if (Name == null || Show == null)
+                    tabName = node.Attributes.GetNamedItem("name").Value;
+                    show = node.Attributes.GetNamedItem("show").Value;
+                    if (tabName == null || show == null)
                         throw new Exception("Missing required attribute 'name' or 'show'");
-                    if (Show == "1")
+                    if (show == "1")
                     {
                         // Show this tab ( default )
-                        Configure.ObjectStrings.Add("SHOW_" + Name, "1");
+                        Configure.ObjectStrings.Add("SHOW_" + tabName, "1");
                     }
                 }
                 foreach (Control control in this.TabForm.TabPages)

@@ -29,13 +29,13 @@ namespace setup
         {
             // Only the first SHOWONPRETESTFAIL element is searched. An empty string means no form
             // is named, either because nothing matched or because the form attribute is missing.
-            XmlNodeList withexceptions = Configuration.SetupDirectivesXML.GetElementsByTagName("SHOWONPRETESTFAIL");
-            foreach (XmlNode t in withexceptions[0].ChildNodes)
+            XmlNodeList failScreens = Configuration.SetupDirectivesXML.GetElementsByTagName("SHOWONPRETESTFAIL");
+            foreach (XmlNode screen in failScreens[0].ChildNodes)
             {
-                string name_t = t.Attributes.GetNamedItem("name").Value;
-                if (name_t == name)
+                string screenName = screen.Attributes.GetNamedItem("name").Value;
+                if (screenName == name)
                 {
-                    XmlNode form = t.Attributes.GetNamedItem("form");
+                    XmlNode form = screen.Attributes.GetNamedItem("form");
                     if (form == null) { return ""; }
                     return form.Value.ToString();
                 }
@@ -48,13 +48,13 @@ namespace setup
 		    // Outside upgrade mode every screen is shown.
 		    if(!UpgradeMode()) { return true; }
 
-            XmlNodeList withexceptions = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
-            foreach (XmlNode t in withexceptions[0].ChildNodes)
+            XmlNodeList screens = Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
+            foreach (XmlNode screen in screens[0].ChildNodes)
             {
-                string name_t = t.Attributes.GetNamedItem("name").Value;
-                if (name_t == name)
+                string screenName = screen.Attributes.GetNamedItem("name").Value;
+                if (screenName == name)
                 {
-                    XmlNode show_on_upgrade = t.Attributes.GetNamedItem("show_on_upgrade");
+                    XmlNode show_on_upgrade = screen.Attributes.GetNamedItem("show_on_upgrade");
 		    if(show_on_upgrade == null){ return true; }
 		    // Only "false" and "FALSE" hide a screen; any other value, or no attribute at all,
 		    // shows it.
@@ -70,28 +70,28 @@ namespace setup
 	    /// Returns the "previous" attribute of the first entry whose name matches, or null if none
 	    /// does. An entry without that attribute throws a NullReferenceException.
 	    /// </summary>
-	    public static String getPreviousSiblingNodeOnName(XmlNodeList t, string name)
+	    public static String getPreviousSiblingNodeOnName(XmlNodeList nodes, string name)
 	    {
-	        for (int i = 0; i < t.Count; i++)
+	        for (int i = 0; i < nodes.Count; i++)
 	        {
-	                string t1 = t[i].Attributes.GetNamedItem("name").Value;
-	                if (t1 == name)
+	                string nodeName = nodes[i].Attributes.GetNamedItem("name").Value;
+	                if (nodeName == name)
 	                {
-	                        return t[i].Attributes.GetNamedItem("previous").Value;
+	                        return nodes[i].Attributes.GetNamedItem("previous").Value;
 	                }
 	        }
 	
 	        return null;
 	    }
 	
-	    public static String getNextSiblingNodeOnName(XmlNodeList t, string name)
+	    public static String getNextSiblingNodeOnName(XmlNodeList nodes, string name)
 	    {
-	        for (int i = 0; i < t.Count; i++)
+	        for (int i = 0; i < nodes.Count; i++)
 	        {
-	                string t1 = t[i].Attributes.GetNamedItem("name").Value;
-	                if (t1 == name)
+	                string nodeName = nodes[i].Attributes.GetNamedItem("name").Value;
+	                if (nodeName == name)
 	                {
-	                        return t[i].Attributes.GetNamedItem("next").Value;
+	                        return nodes[i].Attributes.GetNamedItem("next").Value;
 	                }
 	        }
 	
@@ -124,12 +124,12 @@ namespace setup
         }
 
         /// <summary>
-        /// Walks forward from t through its following siblings only. For example, if t is the third
-        /// child, the first two children are never checked.
+        /// Walks forward from node through its following siblings only. For example, if node is the
+        /// third child, the first two children are never checked.
         /// </summary>
-        public static XmlNode getSiblingNodeOnAttribute(XmlNode t, string AttrKey, string Attr)
+        public static XmlNode getSiblingNodeOnAttribute(XmlNode node, string AttrKey, string Attr)
         {
-            if (t == null)
+            if (node == null)
             {
                 return null;
             }
@@ -140,17 +140,17 @@ namespace setup
                     // A sibling without the attribute makes GetNamedItem return null, which throws
                     // here; the error is logged and rethrown, so the name check below never sees a
                     // null.
-                    string  name = t.Attributes.GetNamedItem(AttrKey).Value;
+                    string  name = node.Attributes.GetNamedItem(AttrKey).Value;
                     if (name != null)
                     {
                         if (name == Attr)
                         {
-                            return t;
+                            return node;
                         }
                     }
-					t = t.NextSibling;
+					node = node.NextSibling;
                 }
-                while (t != null);
+                while (node != null);
             }
             catch (Exception e)
             {

@@ -67,17 +67,17 @@ namespace setup.Support
                    Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
             // Only the first SCREEN element is searched, so the screen order comes from its
             // children.
-            string str = Configuration.getPreviousSiblingNodeOnName(list[0].ChildNodes,buttonParent);
-            Form temp = DialogRegistry.getNextDialog(str);
+            string screenName = Configuration.getPreviousSiblingNodeOnName(list[0].ChildNodes,buttonParent);
+            Form dialog = DialogRegistry.getNextDialog(screenName);
 
             // The current page is hidden, not closed, so going back and forth reuses the same form
             // instances.
             this.Visible = false;
             // A form already shown modally is only made visible again; calling ShowDialog on it a
             // second time would throw.
-            if (temp.Modal) temp.Visible = true;
+            if (dialog.Modal) dialog.Visible = true;
             else
-                temp.ShowDialog();
+                dialog.ShowDialog();
         }
         /// <summary>
         /// This is a workaround needed for all onload(events) 
@@ -122,18 +122,18 @@ namespace setup.Support
                 }
                 XmlNodeList list =
                        Configuration.SetupDirectivesXML.GetElementsByTagName("SCREEN");
-                string str = Configuration.getNextSiblingNodeOnName(list[0].ChildNodes, buttonParent);
-                Form temp = DialogRegistry.getNextDialog(str);
+                string screenName = Configuration.getNextSiblingNodeOnName(list[0].ChildNodes, buttonParent);
+                Form dialog = DialogRegistry.getNextDialog(screenName);
                 // Without this check a missing screen would surface later as a
-                // NullReferenceException on temp.
-                if (temp == null)
+                // NullReferenceException on dialog.
+                if (dialog == null)
                 {
-                    throw new Exception("Failed to find screen '" + str + "'");
+                    throw new Exception("Failed to find screen '" + screenName + "'");
                 }
                 this.Visible = false;
-                if (temp.Modal) temp.Visible = true;
+                if (dialog.Modal) dialog.Visible = true;
                 else
-                    temp.ShowDialog();
+                    dialog.ShowDialog();
             }
             catch
             {
@@ -153,17 +153,17 @@ namespace setup.Support
             }
             try
             {
-                string iw_exit,iw_exit_title;
+                string exitPrompt,exitTitle;
                 XmlNode Root = Configuration.getLanguageRootNode(Configuration.defaultLanguage);
                 // Prompt text is read from the default language file; a missing entry throws a
                 // NullReferenceException out of this handler.
                 XmlNode n1 = Configuration.getSiblingNodeOnAttribute(Root.FirstChild.FirstChild, "index", "ProgramExitPrompt");
-                iw_exit = n1.Attributes.GetNamedItem("value").Value;
+                exitPrompt = n1.Attributes.GetNamedItem("value").Value;
 
                 n1 = Configuration.getSiblingNodeOnAttribute(Root.FirstChild.FirstChild, "index", "ProgramExitTitle");
-                iw_exit_title = n1.Attributes.GetNamedItem("value").Value;
+                exitTitle = n1.Attributes.GetNamedItem("value").Value;
 
-                DialogResult dr = MessageBox.Show(iw_exit, iw_exit_title , MessageBoxButtons.YesNo);
+                DialogResult dr = MessageBox.Show(exitPrompt, exitTitle , MessageBoxButtons.YesNo);
 
                 // Any answer other than Yes leaves the wizard open and the flag unset, so the next
                 // close asks again.

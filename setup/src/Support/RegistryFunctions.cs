@@ -37,38 +37,38 @@ namespace setup.Support
 		    return ret;
 	    }
 	    
-	    public static string getRegistryKey(string str)
+	    public static string getRegistryKey(string reg_string)
 	    {
-		    string[] str1, str2;
+		    string[] parts, keyParts;
 		    
-		    str1 = str.Split(',');
-		    if(str1.Length < 1)
+		    parts = reg_string.Split(',');
+		    if(parts.Length < 1)
 		    {
 			    throw new Exception("improperly formatted registry string. Missing ','?");
 		    }
 		    
-		    str2 = str1[0].Split('\\');
-		    if(str1.Length < 1)
+		    keyParts = parts[0].Split('\\');
+		    if(parts.Length < 1)
 			    throw new Exception("improperly formatted registry string. No '\\' found to split on");
 		    
 		    // Drops the root segment, so "HKLM" alone gives an empty key.
-		    return String.Join("\\", str2, 1, str2.Length - 1);
+		    return String.Join("\\", keyParts, 1, keyParts.Length - 1);
 	    }
 
-	    public static string getRegistryValue(string ret)
+	    public static string getRegistryValue(string reg_string)
 	    {
-		    string[] split1;
+		    string[] parts;
 		    
-		    split1 = ret.Split(',');
-		    if(split1.Length < 1)
+		    parts = reg_string.Split(',');
+		    if(parts.Length < 1)
 		    {
 			    throw new Exception("improperly formatted registry string");
 		    }
 		    
 		    // Only the text between the first and second commas is used as the value name.
-		    string arg2 = split1[1];
-		    if(arg2 == null) return "";
-		    return arg2;
+		    string valueName = parts[1];
+		    if(valueName == null) return "";
+		    return valueName;
 	    }
 	    
 	    /// <summary>
