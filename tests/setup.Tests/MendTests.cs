@@ -108,7 +108,11 @@ namespace SetupTests
             env.LoadShipped(xml => xml);
             using (License page = new License())
             {
+                // A page that Back has hidden closes unasked; a visible one asks.
                 FormClosingEventArgs close = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Assert.Equal(0, MessageBoxes.Answer(DialogResult.No, () => page.FormClosingEvent_event(page, close)));
+                Assert.False(close.Cancel);
+                page.Show();
                 Assert.Equal(1, MessageBoxes.Answer(DialogResult.No, () => page.FormClosingEvent_event(page, close)));
                 Assert.True(close.Cancel);
             }

@@ -32,12 +32,13 @@ namespace setup.Support
         }
 
         /// <summary>
-        /// Only user-initiated closes (title bar close) route to the exit prompt, and the close goes
-        /// ahead only once exit is confirmed; closes caused by Application.Exit pass through unasked.
+        /// Only user-initiated closes of a visible page (title bar close) route to the exit prompt,
+        /// and the close goes ahead only once exit is confirmed; closes caused by Application.Exit,
+        /// and of a page that Back has just hidden, pass through unasked.
         /// </summary>
         public virtual void FormClosingEvent_event(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && this.Visible)
             {
                 this.CancelBtn_event(sender, e);
                 e.Cancel = !alreadyAskedToExit;
@@ -73,6 +74,7 @@ namespace setup.Support
             // The current page is hidden, not closed, so going back and forth reuses the same form
             // instances.
             this.Visible = false;
+            dialog.Enabled = true;
             // A form already shown modally is only made visible again; calling ShowDialog on it a
             // second time would throw.
             if (dialog.Modal) dialog.Visible = true;
