@@ -133,6 +133,7 @@ namespace setup.Support
                     throw new Exception("Failed to find screen '" + screenName + "'");
                 }
                 this.Visible = false;
+                dialog.Enabled = true;
                 if (dialog.Modal) dialog.Visible = true;
                 else
                     dialog.ShowDialog();
